@@ -6,7 +6,7 @@ namespace MelriMex
     /// Three-component vector of exact fractions; every operator returns a new vector and leaves
     /// its operands unchanged.
     /// </summary>
-    class vector
+    public class vector
     {
         public Fraction x, y, z;
         public vector(Fraction a, Fraction b, Fraction c) { x = a; y = b; z = c; }
