@@ -22,18 +22,15 @@ namespace MelriMex
             k = f2;
             nameOfVar = name;
         }
-        /// <summary>
-        /// Results take the default variable name 'x', whatever names the operands carry.
-        /// </summary>
-        public static linear1 operator +(linear1 x, linear1 y) { return new linear1(x.c + y.c, x.k + y.k); }
-        public static linear1 operator -(linear1 x, linear1 y) { return new linear1(x.c - y.c, x.k - y.k); }
+        public static linear1 operator +(linear1 x, linear1 y) { return new linear1(x.c + y.c, x.k + y.k, x.nameOfVar); }
+        public static linear1 operator -(linear1 x, linear1 y) { return new linear1(x.c - y.c, x.k - y.k, x.nameOfVar); }
         /// <summary>
         /// Equality compares only c and k, so expressions in different variables can compare equal.
         /// </summary>
         public static Boolean operator ==(linear1 x, linear1 y) { if (x.c == y.c && x.k == y.k) { return true; } return false; }
         public static Boolean operator !=(linear1 x, linear1 y) { return !(x == y); }
-        public static linear1 operator *(linear1 x, int i) { return new linear1(x.c * (long)i, x.k * (long)i); }
-        public static linear1 operator / (linear1 x, int i) { return new linear1(x.c / i, x.k / i); }
+        public static linear1 operator *(linear1 x, int i) { return new linear1(x.c * (long)i, x.k * (long)i, x.nameOfVar); }
+        public static linear1 operator / (linear1 x, int i) { return new linear1(x.c / i, x.k / i, x.nameOfVar); }
 
         public string printAsStr()
         {

@@ -16,6 +16,10 @@ namespace MelriMex.Tests
             Assert.Equal("3  ", new linear1(new Fraction(3), new Fraction(0)).printAsStr());
             Assert.Equal("2x  ", new linear1(new Fraction(0), new Fraction(2)).printAsStr());
             Assert.True(a == new linear1(new Fraction(2, 4), new Fraction(3, 4), 'y'));
+            linear1 b = new linear1(new Fraction(1, 2), new Fraction(1, 4), 'y');
+            Assert.Equal("1+1/2y  ", (b + b).printAsStr());
+            Assert.Equal("-1/2+-1/4y  ", (b - b * 2).printAsStr());
+            Assert.Equal("1/4+1/8y  ", (b / 2).printAsStr());
             Assert.True(a != new linear1(new Fraction(1, 2), new Fraction(1, 4)));
         }
     }
