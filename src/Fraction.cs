@@ -140,12 +140,12 @@ namespace MelriMex
         {
             if (q.Length > 1)
             {
-                long B5 = Gcd(q[0], q[1]);
+                long gcd = Gcd(q[0], q[1]);
                 // The loop starts at 1, so q[1] is folded in a second time, which leaves the gcd
                 // unchanged. A single element is returned as is, and an empty array throws.
-                for (int B6 = 1; B6 < q.Length; B6++)
-                    B5 = Gcd(B5, q[B6]);
-                return B5;
+                for (int i = 1; i < q.Length; i++)
+                    gcd = Gcd(gcd, q[i]);
+                return gcd;
             }
             return q[0];
         }
@@ -153,10 +153,10 @@ namespace MelriMex
         {
             if (q.Length > 1)
             {
-                long B5 = Gcd(q[0].X, q[1].X);
-                for (int B6 = 1; B6 < q.Length; B6++)
-                    B5 = Gcd(B5, q[B6].X);
-                return B5;
+                long gcd = Gcd(q[0].X, q[1].X);
+                for (int i = 1; i < q.Length; i++)
+                    gcd = Gcd(gcd, q[i].X);
+                return gcd;
             }
             return q[0].X;
         }
@@ -164,15 +164,15 @@ namespace MelriMex
         public static long LcmOfArray(long[] q)
         {
             long c = q[0];
-            for (int B6 = 1; B6 < q.Length; B6++)
-                c = c * q[B6] / Gcd(c, q[B6]);
+            for (int i = 1; i < q.Length; i++)
+                c = c * q[i] / Gcd(c, q[i]);
             return c;
         }
         public static long LcmOfFractions(Fraction[] q)
         {
             long c = q[0].Y ;
-            for (int B6 = 1; B6 < q.Length; B6++)
-                c = c * q[B6].Y / Gcd(c, q[B6].Y);
+            for (int i = 1; i < q.Length; i++)
+                c = c * q[i].Y / Gcd(c, q[i].Y);
             return c;
         }
 
