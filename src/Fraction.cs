@@ -183,24 +183,20 @@ namespace MelriMex
             // 1/2 + 1/3 gives 5/6, and 1/4 + 1/4 gives 8/16 / 8 = 1/2.
             long X = (a * d + b * c) / Gcd(a * d + b * c, b * d);
             long Y = b * d / Gcd(a * d + b * c, b * d);
-            Fraction q = new Fraction(X, Y);
-            return q;
+            return new Fraction(X, Y);
         }
 
         public static Fraction operator +(Fraction f1, Fraction f2)
         {
-            Fraction f = sum(f1.X, f1.Y, f2.X,f2.Y);
-            return f;
+            return sum(f1.X, f1.Y, f2.X,f2.Y);
         }
         public static Fraction operator +(Fraction f1,int f2)
         {
-            Fraction f = sum(f1.X, f1.Y, f2, 1);
-            return f;
+            return sum(f1.X, f1.Y, f2, 1);
         }
         public static Fraction operator -(Fraction f1, Fraction f2)
         {
-            Fraction f = sum(f1.X, f1.Y,-1 * f2.X, f2.Y);
-            return f;
+            return sum(f1.X, f1.Y,-1 * f2.X, f2.Y);
         }
 
 
@@ -210,13 +206,11 @@ namespace MelriMex
             // reduced to 1/2.
             long X = a * c / Gcd(a * c, b * d);
             long Y = b * d / Gcd(a * c, b * d);
-            Fraction q = new Fraction(X, Y);
-            return q;
+            return new Fraction(X, Y);
         }
         public static Fraction operator *(Fraction f1, Fraction f2)
         {
-            Fraction f = mul(f1.X, f1.Y, f2.X, f2.Y);
-            return f;
+            return mul(f1.X, f1.Y, f2.X, f2.Y);
         }
         public static Fraction operator *(Fraction f1, long a)
         {
@@ -234,8 +228,7 @@ namespace MelriMex
         }
         public static Fraction operator /(Fraction f1, Fraction f2)
         {
-            Fraction f = mul(f1.X, f1.Y, f2.Y, f2.X);
-            return f;
+            return mul(f1.X, f1.Y, f2.Y, f2.X);
         }
 
         public void printToConsole()
