@@ -31,7 +31,7 @@ namespace MelriMex
                 // 3e9, a large finite value that keeps the numerator's sign, so the comparison
                 // operators still order it.
                 if (Y != 0)
-                    return (double)X / (double)Y;
+                    return (double)X / Y;
                 else
                     return X / 1.0E-9;
             }

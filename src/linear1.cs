@@ -29,7 +29,7 @@ namespace MelriMex
         /// </summary>
         public static Boolean operator ==(linear1 x, linear1 y) { if (x.c == y.c && x.k == y.k) { return true; } return false; }
         public static Boolean operator !=(linear1 x, linear1 y) { return !(x == y); }
-        public static linear1 operator *(linear1 x, int i) { return new linear1(x.c * (long)i, x.k * (long)i, x.nameOfVar); }
+        public static linear1 operator *(linear1 x, int i) { return new linear1(x.c * i, x.k * i, x.nameOfVar); }
         public static linear1 operator / (linear1 x, int i) { return new linear1(x.c / i, x.k / i, x.nameOfVar); }
 
         public string printAsStr()
